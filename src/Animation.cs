@@ -25,8 +25,9 @@ namespace XBMCNavigation.Animations
         {
             //I am using the Tick event from the timer
             fadeObject = sender;
-            // Each start adds another handler, and it is only removed when its fade reaches the
-            // end.
+            // A new start takes over from any fade still running, so only one handler is attached.
+            fadeTimer.Tick -= new EventHandler(FadeIn);
+            fadeTimer.Tick -= new EventHandler(FadeOut);
             fadeTimer.Tick += new EventHandler(FadeIn);
             fadeTimer.Enabled = true;
         }
@@ -35,6 +36,8 @@ namespace XBMCNavigation.Animations
         {
             //I am using the Tick event from the timer
             fadeObject = sender;
+            fadeTimer.Tick -= new EventHandler(FadeIn);
+            fadeTimer.Tick -= new EventHandler(FadeOut);
             fadeTimer.Tick += new EventHandler(FadeOut);
             fadeTimer.Enabled = true;
         }

@@ -45,6 +45,20 @@ public class AnimationTests
     }
 
     [Fact]
+    public void FadeOutStartedDuringFadeInReachesZero()
+    {
+        using (Form form = ShownForm())
+        {
+            Animation animation = new Animation();
+            animation.StartFadeIn(form);
+            Pump(5, () => form.Opacity >= 0.5);
+            animation.StartFadeOut(form);
+            Pump(5, () => form.Opacity == 0);
+            Assert.Equal(0, form.Opacity);
+        }
+    }
+
+    [Fact]
     public void TargetThatIsNoFormIsLeftAlone()
     {
         new Animation().StartFadeIn(new Button());
